@@ -104,10 +104,7 @@ public class GUIManager : MonoBehaviour {
             Debug.Log("Levelselected" + PlayerPrefs.GetInt("Selectedlevels"));
             levels = PlayerPrefs.GetInt("Selectedlevels");
             JeepButtonCounter = PlayerPrefs.GetInt("SelectedPlayerCar");
-            // Unlike the other lookups into grageCarsArray, this one uses the 1-based car number
-            // directly, so car 2 activates grageCarsArray[2], one slot past the car the menu shows
-            // as selected.
-            grageCarsArray[JeepButtonCounter].SetActive(true);
+            grageCarsArray[JeepButtonCounter - 1].SetActive(true);
             
             StartLevel();
             PlayerPrefs.SetInt("onrestart1", 0);
@@ -211,8 +208,7 @@ public class GUIManager : MonoBehaviour {
     public void jeep2lock()
     {
         
-        // Vehicle 2 costs 3000 points and accepts an exact balance; vehicles 3 to 5 use a strict
-        // greater-than, so a balance of exactly 4000 cannot buy vehicle 3.
+        // Vehicles 2 to 5 cost 3000, 4000, 6000 and 7000 points; an exact balance buys each.
         if(ScoreManager.Instance.totalscore>= 3000)
         {
             lock2.SetActive(false);
@@ -234,7 +230,7 @@ public class GUIManager : MonoBehaviour {
     }
     public void jeep3lock() {
         
-        if (ScoreManager.Instance.totalscore > 4000)
+        if (ScoreManager.Instance.totalscore >= 4000)
         {
             playlock[1].SetActive(true);
 
@@ -252,7 +248,7 @@ public class GUIManager : MonoBehaviour {
     }
     public void jeep4lock() {
         
-        if (ScoreManager.Instance.totalscore > 6000)
+        if (ScoreManager.Instance.totalscore >= 6000)
         {
             playlock[2].SetActive(true);
 
@@ -268,7 +264,7 @@ public class GUIManager : MonoBehaviour {
     }
     public void jeep5lock() {
         
-        if (ScoreManager.Instance.totalscore > 7000)
+        if (ScoreManager.Instance.totalscore >= 7000)
         {
             playlock[3].SetActive(true);
 
@@ -299,7 +295,7 @@ public class GUIManager : MonoBehaviour {
 		Application.OpenURL ("https://play.google.com/store/apps/details?id=com.dalvemex.mounutain.impossible.jeeprider");
 	}
 	public void OnQuit() {
-		
+		GameManager.Instance.mainstate = GameManager.MainStates.QUIT;
 	}
     public void rewardeddd() {
         AdsManager.Instance.ShowRewardedUnityAppLovin();
@@ -343,11 +339,10 @@ public class GUIManager : MonoBehaviour {
         // Every completion adds a flat 300 to the run score before best-score and total-score
         // bookkeeping.
         StaticClass.score += 300;
-        // Points are added to the running total only when a best score already exists, so the
-        // first completion ever sets the best score but adds nothing to the total.
+        // Every completion adds the run's score to the total; scorepref keeps the best score.
+        ScoreManager.Instance.totalscore += (int)StaticClass.score;
         if (PlayerPrefs.HasKey("scorepref")) {
 
-            ScoreManager.Instance.totalscore += (int)StaticClass.score;
             ScoreManager.Instance.score = PlayerPrefs.GetInt("scorepref");
             if (StaticClass.score > ScoreManager.Instance.score)
             {
@@ -370,9 +365,11 @@ public class GUIManager : MonoBehaviour {
 
         PlayerPrefs.Save();
         GameManager.Instance.mainstate = GameManager.MainStates.LEVELCOMPLETE;
-        // Completing level n stores n+1 as the highest unlocked level. Because the value is set
-        // rather than raised, replaying an earlier level lowers the stored unlock. Level 10
-        // changes nothing.
+        // Completing level n stores n+1 as the highest unlocked level. Replaying an earlier level
+        // leaves the stored unlock as it is, and level 10 changes nothing.
+        if (levels < PlayerPrefs.GetInt("LevelLOcked", 1)) {
+            return;
+        }
         if (levels == 1) {
             PlayerPrefs.SetInt("LevelLOcked", 2);
            
@@ -717,8 +714,8 @@ public class GUIManager : MonoBehaviour {
                 Gameover();
             }
         }
-        // The custom format "0/10" prints the level followed by "/10", so level 3 shows as "3/10".
-        levelnum.text = string.Empty + levels.ToString("0/10");
+        // The level followed by "/10", so level 3 shows as "3/10".
+        levelnum.text = string.Empty + levels + "/10";
 
 
 

@@ -46,7 +46,6 @@ namespace UnityEngine {
 
 		public T AddComponent<T> () where T : Component, new() {
 			T component = new T();
-			component.gameObject = this;
 			components.Add(component);
 			return component;
 		}
@@ -61,8 +60,6 @@ namespace UnityEngine {
 	}
 
 	public class Component {
-
-		public GameObject gameObject { get; internal set; }
 	}
 
 	public class Transform : Component {
