@@ -160,7 +160,7 @@ namespace UnityEngine {
 	public static class Engine {
 
 		// A sixteenth of a second: short, and exact in a float, so game time adds up to whole seconds.
-		public const float frameTime = 1f / 16;
+		private const float frameTime = 1f / 16;
 
 		public static bool HasQuit;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
