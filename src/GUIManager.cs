@@ -152,28 +152,29 @@ public class GUIManager : MonoBehaviour {
             level10lock.SetActive(false);
         }
 
-        // "LockLevel" holds the highest bought vehicle, 1 by default. playlock[n] goes with
-        // vehicle n+2, so a stored 3 shows playlock[0] and playlock[1] and hides lock2 and lock3.
-        if (PlayerPrefs.GetInt("LockLevel", 1)>= 2)
+        // Each bought vehicle n stores "LockLevel" + n as 1; older saves hold the highest bought
+        // vehicle in "LockLevel", 1 by default. playlock[n] goes with vehicle n+2, so a stored
+        // "LockLevel3" shows playlock[1] and hides lock3.
+        if (PlayerPrefs.GetInt("LockLevel", 1)>= 2 || PlayerPrefs.GetInt("LockLevel2") == 1)
         {
             lock2.SetActive(false);
             playlock[0].SetActive(true);
 
         }
 
-        if (PlayerPrefs.GetInt("LockLevel", 1) >= 3)
+        if (PlayerPrefs.GetInt("LockLevel", 1) >= 3 || PlayerPrefs.GetInt("LockLevel3") == 1)
         {
             playlock[1].SetActive(true);
             lock3.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("LockLevel", 1) >=4)
+        if (PlayerPrefs.GetInt("LockLevel", 1) >=4 || PlayerPrefs.GetInt("LockLevel4") == 1)
         {
             playlock[2].SetActive(true);
             lock4.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("LockLevel", 1) >= 5)
+        if (PlayerPrefs.GetInt("LockLevel", 1) >= 5 || PlayerPrefs.GetInt("LockLevel5") == 1)
         {
             playlock[3].SetActive(true);
             lock5.SetActive(false);
@@ -217,10 +218,9 @@ public class GUIManager : MonoBehaviour {
             // even if the app closes before the next save.
             ScoreManager.Instance.totalscore -= 3000;
             PlayerPrefs.SetInt("totalscore", ScoreManager.Instance.totalscore);
-            // LockLevel is set outright rather than raised, so buying a lower vehicle after a
-            // higher one lowers the stored value and Start will show the higher ones as locked
-            // again on the next load.
-            PlayerPrefs.SetInt("LockLevel", 2);
+            // Each vehicle keeps its own key, so buying them in any order keeps the others as
+            // they were.
+            PlayerPrefs.SetInt("LockLevel2", 1);
         }
         else
         {
@@ -237,7 +237,7 @@ public class GUIManager : MonoBehaviour {
             lock3.SetActive(false);
             ScoreManager.Instance.totalscore -= 4000;
             PlayerPrefs.SetInt("totalscore", ScoreManager.Instance.totalscore);
-            PlayerPrefs.SetInt("LockLevel", 3);
+            PlayerPrefs.SetInt("LockLevel3", 1);
 
         }
         else
@@ -255,7 +255,7 @@ public class GUIManager : MonoBehaviour {
             lock4.SetActive(false);
             ScoreManager.Instance.totalscore -= 6000;
             PlayerPrefs.SetInt("totalscore", ScoreManager.Instance.totalscore);
-            PlayerPrefs.SetInt("LockLevel", 4);
+            PlayerPrefs.SetInt("LockLevel4", 1);
         }
         else
         {
@@ -272,7 +272,7 @@ public class GUIManager : MonoBehaviour {
             ScoreManager.Instance.totalscore -= 7000;
 
             PlayerPrefs.SetInt("totalscore", ScoreManager.Instance.totalscore);
-            PlayerPrefs.SetInt("LockLevel", 5);
+            PlayerPrefs.SetInt("LockLevel5", 1);
         }
         else
         {

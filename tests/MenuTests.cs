@@ -74,7 +74,21 @@ public class MenuTests {
 		Assert.False(Gui.notenoughpoints.activeSelf);
 		Assert.Equal(0, ScoreManager.Instance.totalscore);
 		Assert.Equal(0, PlayerPrefs.GetInt("totalscore"));
-		Assert.Equal(vehicle, PlayerPrefs.GetInt("LockLevel"));
+		Assert.Equal(1, PlayerPrefs.GetInt("LockLevel" + vehicle));
+	}
+
+	[Fact]
+	public void BuyingVehiclesOutOfOrderKeepsEachAsBought () {
+		Launch(("totalscore", 10000));
+		Press(Gui.jeep5lock);
+		Press(Gui.jeep2lock);
+		Press(Gui.OnMenu);
+		Engine.Frame();
+		Assert.False(Gui.lock2.activeSelf);
+		Assert.True(Gui.lock3.activeSelf);
+		Assert.True(Gui.lock4.activeSelf);
+		Assert.False(Gui.lock5.activeSelf);
+		Assert.True(Gui.playlock[3].activeSelf);
 	}
 
 	[Fact]
@@ -84,7 +98,7 @@ public class MenuTests {
 		Assert.True(Gui.notenoughpoints.activeSelf);
 		Assert.True(Gui.lock2.activeSelf);
 		Assert.Equal(2999, ScoreManager.Instance.totalscore);
-		Assert.False(PlayerPrefs.HasKey("LockLevel"));
+		Assert.False(PlayerPrefs.HasKey("LockLevel2"));
 		Press(Gui.ok);
 		Assert.False(Gui.notenoughpoints.activeSelf);
 	}
