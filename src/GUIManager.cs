@@ -707,7 +707,7 @@ public class GUIManager : MonoBehaviour {
             // are displayed, and reaching zero or below triggers game over once per frame until
             // the state changes.
             time -= Time.deltaTime;
-            timer.text = string.Empty +ScoreManager.Instance.GetTimeString((int)time);
+            timer.text = ScoreManager.Instance.GetTimeString((int)time);
 
             if (time <=0)
             {
@@ -715,7 +715,7 @@ public class GUIManager : MonoBehaviour {
             }
         }
         // The level followed by "/10", so level 3 shows as "3/10".
-        levelnum.text = string.Empty + levels + "/10";
+        levelnum.text = levels + "/10";
 
 
 
